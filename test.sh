@@ -1,6 +1,12 @@
 #!/bin/bash
-# Builds every part and runs the tests.
+# Builds every part, starts the SQL Server stand-in, runs the tests, stops the stand-in.
 set -euo pipefail
 cd "$(dirname "$0")"
+export NTLM_USER_FILE="$PWD/stubs/SqlServer/ntlm-users"
+export MONO_IOMAP=all
 dotnet build Samples.slnx
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll database/*.sql > stubs/SqlServer/bin/sqlserver.log 2>&1 &
+SQLSERVER=$!
+trap 'kill $SQLSERVER 2>/dev/null || true' EXIT
+for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
 dotnet test Samples.slnx --no-build
