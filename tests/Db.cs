@@ -27,3 +27,38 @@ static class Db
         Assembly.Load(assembly).EntryPoint.Invoke(null, new object[] { new string[0] });
     }
 }
+
+static class Programs
+{
+    public static string Root()
+    {
+        string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+        while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Samples.slnx"))) dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/'));
+        return dir;
+    }
+
+    /// <summary>Runs a .NET 10 program of the build as its start command does; returns its output.</summary>
+    public static string RunDotnet(string dll)
+    {
+        System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("dotnet", System.IO.Path.Combine(Root(), dll))
+        { UseShellExecute = false, RedirectStandardOutput = true };
+        using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(start))
+        {
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Xunit.Assert.Equal(0, p.ExitCode);
+            return output;
+        }
+    }
+
+    /// <summary>Runs a part's Main in this process and returns what it printed.</summary>
+    public static string RunMain(string assembly)
+    {
+        System.IO.TextWriter console = System.Console.Out;
+        System.IO.StringWriter output = new System.IO.StringWriter();
+        System.Console.SetOut(output);
+        try { Db.RunMain(assembly); }
+        finally { System.Console.SetOut(console); }
+        return output.ToString();
+    }
+}
