@@ -15,6 +15,7 @@ namespace DundasMapSample
         public Form1()
         {
             InitializeComponent();
+            map = new DundasMapVeneer(this.mapControl1);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -63,8 +64,7 @@ namespace DundasMapSample
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // map is created only in button1_Click, so clicking Show Position first throws a
-            // NullReferenceException here.
+            // map is created with the form, so Show Position works before any zipcode is found.
             string extent = map.MapExtentAsWKT(DundasMapVeneer.EnumWKTOrder.eGeography);
 
             MessageBox.Show(extent);
@@ -72,8 +72,9 @@ namespace DundasMapSample
 
         private void button3_Click(object sender, EventArgs e)
         {
-            // geom is set only by a successful Populate Map click; before that it is null, and it
-            // keeps the last zipcode found even after a later lookup fails.
+            // geom is set only by a successful Populate Map click, so there is nothing to calculate
+            // before one; it keeps the last zipcode found even after a later lookup fails.
+            if (geom == null) return;
             string pos = map.MapExtentFromGeog(geom);
             MessageBox.Show(pos);
         }
