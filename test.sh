@@ -9,4 +9,4 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll database/*.sql > stubs/Sq
 SQLSERVER=$!
 trap 'kill $SQLSERVER 2>/dev/null || true' EXIT
 for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
-dotnet test Samples.slnx --no-build
+xvfb-run -a dotnet test Samples.slnx --no-build
