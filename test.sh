@@ -7,6 +7,10 @@ export MONO_IOMAP=all
 dotnet build Samples.slnx
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll database/*.sql > stubs/SqlServer/bin/sqlserver.log 2>&1 &
 SQLSERVER=$!
-trap 'kill $SQLSERVER 2>/dev/null || true' EXIT
-for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
+setsid 009_SampleVEControl/serve.sh > 009_SampleVEControl/src/bin/serve.log 2>&1 &
+WEB=$!
+trap 'kill $SQLSERVER 2>/dev/null || true; kill -- -$WEB 2>/dev/null || true' EXIT
+for port in 1433 8080 9000; do
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+done
 xvfb-run -a dotnet test Samples.slnx --no-build
