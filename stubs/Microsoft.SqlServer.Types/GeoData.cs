@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace Microsoft.SqlServer.Types
@@ -76,7 +77,7 @@ namespace Microsoft.SqlServer.Types
         void Flatten(int parent, List<double[]> points, List<KeyValuePair<byte, int>> figures, List<int[]> shapes)
         {
             int index = shapes.Count;
-            bool empty = !Points().GetEnumerator().MoveNext();
+            bool empty = !Points().Any();
             shapes.Add(new int[] { parent, empty ? -1 : figures.Count, Type });
             if (IsCollection) { foreach (GeoData p in Parts) p.Flatten(index, points, figures, shapes); return; }
             for (int i = 0; i < Figures.Count; i++)
@@ -141,7 +142,7 @@ namespace Microsoft.SqlServer.Types
         public override string ToString()
         {
             StringBuilder sb = new StringBuilder(TypeNames[Type].ToUpperInvariant());
-            if (!Points().GetEnumerator().MoveNext()) return sb.Append(" EMPTY").ToString();
+            if (!Points().Any()) return sb.Append(" EMPTY").ToString();
             sb.Append(' ');
             AppendBody(sb);
             return sb.ToString();

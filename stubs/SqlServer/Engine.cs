@@ -16,8 +16,6 @@ namespace SqlServerStandIn
         public string Name;
         public int Length; // -1 for max
         public SqlType(string name, int length = 0) { Name = name.ToLowerInvariant(); Length = length; }
-        public bool IsString { get { return Name == "char" || Name == "varchar" || Name == "nvarchar" || Name == "nchar"; } }
-        public bool IsInteger { get { return Name == "int" || Name == "smallint" || Name == "tinyint" || Name == "bigint"; } }
         public override string ToString() { return Length == 0 ? Name : Name + "(" + (Length < 0 ? "max" : Length.ToString()) + ")"; }
     }
 
@@ -90,6 +88,8 @@ namespace SqlServerStandIn
         public ResultSet Result;
         public int RowCount = -1;
         public bool IsSelect;
+        /// <summary>Rows affected: those of the result set, else the count; -1 for none.</summary>
+        public int Count { get { return Result != null ? Result.Rows.Count : RowCount; } }
     }
 
     public sealed class Session
@@ -214,7 +214,7 @@ namespace SqlServerStandIn
                 StatementResult result = p.Statement();
                 string text = sql.Substring(start, Math.Min(sql.Length - start, 60)).Replace('\n', ' ').Replace('\r', ' ').Trim();
                 Log(string.Format("[{0}] {1} ({2} rows affected)", session.Database.Name, text,
-                    result.Result != null ? result.Result.Rows.Count : Math.Max(0, result.RowCount)));
+                    Math.Max(0, result.Count)));
                 onResult(result);
             }
         }
@@ -275,9 +275,9 @@ namespace SqlServerStandIn
             {
                 switch (type.Name)
                 {
-                    case "tinyint": return (int)System.Convert.ToByte(v is string ? decimal.Parse((string)v, CultureInfo.InvariantCulture) : v);
-                    case "smallint": return (int)System.Convert.ToInt16(v is string ? decimal.Parse((string)v, CultureInfo.InvariantCulture) : v);
-                    case "int": return System.Convert.ToInt32(v is string ? decimal.Parse((string)v, CultureInfo.InvariantCulture) : v);
+                    case "tinyint": return (int)System.Convert.ToByte(Number(v));
+                    case "smallint": return (int)System.Convert.ToInt16(Number(v));
+                    case "int": return System.Convert.ToInt32(Number(v));
                     case "bigint": return System.Convert.ToInt64(v);
                     case "bit": return System.Convert.ToBoolean(v);
                     case "uniqueidentifier": return v is Guid ? v : Guid.Parse(v.ToString());
@@ -293,6 +293,11 @@ namespace SqlServerStandIn
             {
                 throw new SqlError(245, "Conversion failed when converting the value '" + v + "' to data type " + type.Name + ".");
             }
+        }
+
+        static object Number(object v)
+        {
+            return v is string ? decimal.Parse((string)v, CultureInfo.InvariantCulture) : v;
         }
 
         public static int Compare(object a, object b)

@@ -231,7 +231,7 @@ namespace SqlServerStandIn
                 StatementResult s = results[i];
                 bool more = i < results.Count - 1 || doneToken == 0xFF;
                 if (s.Result != null) w.Result(s.Result);
-                int count = s.Result != null ? s.Result.Rows.Count : s.RowCount;
+                int count = s.Count;
                 w.Done(doneToken, (ushort)((more ? 1 : 0) | (count >= 0 ? 0x10 : 0)), (ushort)(s.IsSelect ? 0xC1 : 0xC3), Math.Max(0, count));
             }
             if (results.Count == 0 && doneToken == 0xFD) w.Done(0xFD, 0, 0, 0);
