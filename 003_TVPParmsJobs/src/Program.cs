@@ -61,7 +61,9 @@ namespace TVPParmsJobs
             // table's columns.
             NewAdaptor.InsertCommand.Parameters[0].TypeName = "dbo.JobsTable";
 
-            NewAdaptor.Update(jobAdditions);
+            conn.Open();
+            NewAdaptor.InsertCommand.ExecuteNonQuery();
+            conn.Close();
 
         }
 
@@ -80,7 +82,7 @@ namespace TVPParmsJobs
             conn2.Open();
 
             SqlCommand cmd1 = new SqlCommand(
-                "Select job_id, job_desc, max_lvl, min_lvl " +
+                "Select job_id, job_desc, min_lvl, max_lvl " +
                 "FROM dbo.Jobs WHERE job_id < 4;", conn1);
 
             // CloseConnection makes closing the reader also close conn1.
