@@ -15,10 +15,7 @@ public class FileStreamTests
     public void FilestreamInsertWritesFredsResumeThroughOpenSqlFilestream()
     {
         Programs.RunDotnet("004_FilestreamInsert/bin/Debug/net10.0/FilestreamInsert.dll");
-        byte[] resume = LastResume("Fred");
-        Assert.Equal(4096, resume.Length);
-        Assert.Equal("Fred", Encoding.ASCII.GetString(resume, 0, 4));
-        Assert.All(resume.Skip(4), b => Assert.Equal(0, b));
+        Assert.Equal("Fred", Encoding.ASCII.GetString(LastResume("Fred")));
     }
 
     [Fact]
@@ -27,9 +24,7 @@ public class FileStreamTests
         if (!Db.Query("filestreamdb", "select name from dbo.student where name = 'Fred'").Any())
             Programs.RunDotnet("004_FilestreamInsert/bin/Debug/net10.0/FilestreamInsert.dll");
         string output = Programs.RunDotnet("007_FilestreamReader/bin/Debug/net10.0/FilestreamReader.dll");
-        string hex = output.Split('\n').First(l => l.StartsWith("bytes read: ")).Substring(12).Trim();
-        Assert.StartsWith("46-72-65-64-00", hex);
-        Assert.Equal(4096, hex.Split('-').Length);
+        Assert.Equal("bytes read: 46-72-65-64", output.Trim());
     }
 
     [Fact]

@@ -181,6 +181,14 @@ public class DundasMapVeneerTests
     }
 
     [Fact]
+    public void MapExtentFromGeogClampsTheLowerLatitudeToTheSouthPole()
+    {
+        DundasMapVeneer map = new DundasMapVeneer(new MapControl());
+        map.MapExtentFromGeog(Square(-85, 0, 80));
+        Assert.Equal(-90, map.Map.MapLimits.MinimumY);
+    }
+
+    [Fact]
     public void ShowSqlGeographyDrawsTheBufferThickAndTheShapeThin()
     {
         DundasMapVeneer map = new DundasMapVeneer(new MapControl());

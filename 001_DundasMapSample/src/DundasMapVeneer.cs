@@ -538,9 +538,10 @@ public class DundasMapVeneer
             minlon = (float)(g.EnvelopeCenter().Long - g.EnvelopeAngle()).Value,
             maxlon = (float)(g.EnvelopeCenter().Long + g.EnvelopeAngle()).Value;
 
-        // Latitudes above 90 are clamped to the pole so the builder receives values in range.
+        // minlat holds the upper latitude and maxlat the lower one; each is clamped to its pole
+        // so the builder receives values in range.
         if (minlat > 90.0) minlat = 90.0f;
-        if (maxlat > 90.0) maxlat = 90.0f;
+        if (maxlat < -90.0) maxlat = -90.0f;
 
         // create a sql geography object
         SqlGeographyBuilder

@@ -100,9 +100,15 @@ namespace TVPParmsJobs
             parm1.SqlDbType = System.Data.SqlDbType.Structured;
             parm1.TypeName = "dbo.JobsTable";
 
-            cmd2.ExecuteNonQuery();
-
-            conn2.Dispose();
+            try
+            {
+                cmd2.ExecuteNonQuery();
+            }
+            finally
+            {
+                dr1.Close();
+                conn2.Dispose();
+            }
         }
 
     }

@@ -99,8 +99,11 @@ namespace FilestreamReader
             byte[] buffer = new byte[receiveBuffer.Length];
             var count = fileStream.Read(buffer, 0, receiveBuffer.Length);
 
-            if (count != 0)
-                Console.WriteLine("bytes read: {0}", BitConverter.ToString(buffer));
+            while (count != 0)
+            {
+                Console.WriteLine("bytes read: {0}", BitConverter.ToString(buffer, 0, count));
+                count = fileStream.Read(buffer, 0, receiveBuffer.Length);
+            }
 
             // Clean-up
             fileStream.Close();

@@ -32,9 +32,9 @@ namespace DundasMapSample
                         "select shapegeog from zipcodes where id = @id",
                         "server=.;database=census;integrated security=true");
 
-                // The parameter is declared VarChar of size 5, so text longer than five characters
-                // is truncated before the query runs.
-                adap.SelectCommand.Parameters.Add("@id", SqlDbType.VarChar, 5);
+                // The parameter is declared VarChar with no size, so the whole text is sent and
+                // text longer than five characters matches no zipcode.
+                adap.SelectCommand.Parameters.Add("@id", SqlDbType.VarChar);
                 adap.SelectCommand.Parameters[0].Value = textBox1.Text;
 
                 adap.Fill(t);

@@ -122,7 +122,8 @@ namespace FilestreamInsert
 			blob[3] = (byte)'d';
             // Passing false for isAsync matches a handle opened without overlapped I/O.
             FileStream rfs = new FileStream(sfHandle, FileAccess.Write, blob.Length, false);
-            rfs.Write(blob, 0, blob.Length);
+            // Only the four bytes of the name are written.
+            rfs.Write(blob, 0, 4);
             rfs.Close();
 
             if (sfHandle != null && !(sfHandle.IsClosed))

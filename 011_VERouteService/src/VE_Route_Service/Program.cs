@@ -52,7 +52,17 @@ namespace VE_Route_Service
             var proxyRouteService = new VE_Route_Service.myRouteService.RouteServiceClient();
 
             //Get the response
-            RouteResponse proxyRouteResponse = proxyRouteService.CalculateRoute(proxyRouteRequest);
+            RouteResponse proxyRouteResponse;
+            try
+            {
+                proxyRouteResponse = proxyRouteService.CalculateRoute(proxyRouteRequest);
+                proxyRouteService.Close();
+            }
+            catch
+            {
+                proxyRouteService.Abort();
+                throw;
+            }
 
 
             //Write step by step directions - see below
@@ -95,9 +105,10 @@ namespace VE_Route_Service
             }
             catch (Exception e)
             {
-                // The failure is only printed; the method still returns "" and Main goes on to
-                // call the route service with an empty token.
+                // The failure is printed and passed on, so Main never calls the route service
+                // without a token.
                 Console.WriteLine("An exception occurred: " + e.Message);
+                throw;
             }
             return myVEToken;
         }
