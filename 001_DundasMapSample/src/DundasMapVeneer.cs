@@ -311,8 +311,8 @@ public class DundasMapVeneer
 
         Dundas.Maps.WinControl.Symbol sym = new Symbol();
         // STStartPoint of a point is the point itself.
-        sym.X = (double)g.STStartPoint().Long.Value;
-        sym.Y = (double)g.STStartPoint().Lat.Value;
+        sym.X = g.STStartPoint().Long.Value;
+        sym.Y = g.STStartPoint().Lat.Value;
         return sym;
     }
 
@@ -533,15 +533,14 @@ public class DundasMapVeneer
         SqlGeography envgeog = null;
         
         float
-            minlat = (float)(g.EnvelopeCenter().Lat + g.EnvelopeAngle()).Value,
-            maxlat = (float)(g.EnvelopeCenter().Lat - g.EnvelopeAngle()).Value,
+            maxlat = (float)(g.EnvelopeCenter().Lat + g.EnvelopeAngle()).Value,
+            minlat = (float)(g.EnvelopeCenter().Lat - g.EnvelopeAngle()).Value,
             minlon = (float)(g.EnvelopeCenter().Long - g.EnvelopeAngle()).Value,
             maxlon = (float)(g.EnvelopeCenter().Long + g.EnvelopeAngle()).Value;
 
-        // minlat holds the upper latitude and maxlat the lower one; each is clamped to its pole
-        // so the builder receives values in range.
-        if (minlat > 90.0) minlat = 90.0f;
-        if (maxlat < -90.0) maxlat = -90.0f;
+        // Each latitude is clamped to its pole so the builder receives values in range.
+        if (maxlat > 90.0) maxlat = 90.0f;
+        if (minlat < -90.0) minlat = -90.0f;
 
         // create a sql geography object
         SqlGeographyBuilder
@@ -549,19 +548,19 @@ public class DundasMapVeneer
         // SRID 4326 is WGS 84. The builder takes latitude first and longitude second.
         gb.SetSrid(4326);
         gb.BeginGeography(OpenGisGeographyType.Polygon);
-        gb.BeginFigure(maxlat, minlon);
-        gb.AddLine(maxlat, maxlon);
+        gb.BeginFigure(minlat, minlon);
         gb.AddLine(minlat, maxlon);
-        gb.AddLine(minlat, minlon);
+        gb.AddLine(maxlat, maxlon);
         gb.AddLine(maxlat, minlon);
+        gb.AddLine(minlat, minlon);
         gb.EndFigure();
         gb.EndGeography();
         envgeog = gb.ConstructedGeography;
 
-        m_map.MapLimits.MinimumX = (double)minlon;
-        m_map.MapLimits.MinimumY = (double)maxlat;
-        m_map.MapLimits.MaximumX = (double)maxlon;
-        m_map.MapLimits.MaximumY = (double)minlat;
+        m_map.MapLimits.MinimumX = minlon;
+        m_map.MapLimits.MinimumY = minlat;
+        m_map.MapLimits.MaximumX = maxlon;
+        m_map.MapLimits.MaximumY = maxlat;
     
         m_map.Refresh();
 
