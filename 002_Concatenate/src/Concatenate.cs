@@ -32,7 +32,7 @@ public struct Concatenate : IBinarySerialize {
     }
 
     public SqlString Terminate() {
-        return (SqlString) theanswer;
+        return theanswer;
     }
 
     public void Read(System.IO.BinaryReader r) {

@@ -92,17 +92,16 @@ namespace FilestreamReader
 
             // Use the Filestream handle to create a .NET FileStream object.
             int receiveBufferSize = 4096;
-            byte[] receiveBuffer = new byte[receiveBufferSize];
             FileStream fileStream = new FileStream(sfHandle, FileAccess.Read, receiveBufferSize, false);
 
             // Read the binary data from the Filestream BLOB.
-            byte[] buffer = new byte[receiveBuffer.Length];
-            var count = fileStream.Read(buffer, 0, receiveBuffer.Length);
+            byte[] buffer = new byte[receiveBufferSize];
+            var count = fileStream.Read(buffer, 0, receiveBufferSize);
 
             while (count != 0)
             {
                 Console.WriteLine("bytes read: {0}", BitConverter.ToString(buffer, 0, count));
-                count = fileStream.Read(buffer, 0, receiveBuffer.Length);
+                count = fileStream.Read(buffer, 0, receiveBufferSize);
             }
 
             // Clean-up
